@@ -27,7 +27,7 @@ public class Level
     public Level()
     {
         var obstacles = new GameObject[6];
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < spawnPoints.Length; i++)
         {
             spawnPoints[i] = new GameObject("SpawnPoint" + (i + 1));
             spawnPoints[i].transform.position = new Vector3(2 * i, 0, 10);
